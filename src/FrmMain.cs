@@ -47,13 +47,21 @@ namespace PDFAPP
             netTcpBinding.MaxConnections = 10000;
             netTcpBinding.TransferMode = TransferMode.Buffered;
             netTcpBinding.MaxReceivedMessageSize = 100* 1024 * 1024;
+            //Mono的WCF没有可靠会话
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                InitReliableSession();
+            }
+            //通道地址
+            endpoint = netip + "file";
+        }
+        void InitReliableSession()
+        {
             netTcpBinding.ReliableSession = new OptionalReliableSession
             {
                 Enabled = true,
                 InactivityTimeout = TimeSpan.FromHours(1)
             };
-            //通道地址
-            endpoint = netip + "file";
         }
 
         private void PictureBox1_MouseWheel(object sender, MouseEventArgs e)

@@ -2,6 +2,17 @@ namespace PDFAPP.FileService {
     using System;
     
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="FileModel", Namespace="http://schemas.datacontract.org/2004/07/FileService")]
+    public partial class FileModel : object {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] FileNames { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] FilePaths { get; set; }
+    }
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class FileCoreClient : System.ServiceModel.ClientBase<IFileCore>, IFileCore {
