@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -40,7 +41,7 @@ namespace PDFAPP.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
-            server.StandardOutput.ReadLine();
+            Assert.StartsWith("文件服务已启动", server.StandardOutput.ReadLine());
         }
 
         public void Dispose()
@@ -71,7 +72,7 @@ namespace PDFAPP.Tests
             return Flatten(Ui.Field<TreeView>(form, "treeView1").Nodes).Single(n => n.Text == text);
         }
 
-        static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes)
+        static IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Flatten(n.Nodes)));
         }
