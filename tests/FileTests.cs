@@ -77,12 +77,17 @@ namespace PDFAPP.Tests
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Flatten(n.Nodes)));
         }
 
+        static TreeNode DoubleClick(FrmMain form, string text)
+        {
+            TreeNode node = Find(form, text);
+            Ui.Raise(Ui.Field<TreeView>(form, "treeView1"), "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+            return node;
+        }
+
         static TabPage OpenTab(FrmMain form, string text)
         {
-            TreeView tree = Ui.Field<TreeView>(form, "treeView1");
             TabControl tabs = Ui.Field<TabControl>(form, "TBC");
-            TreeNode node = Find(form, text);
-            Ui.Raise(tree, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+            TreeNode node = DoubleClick(form, text);
             Ui.WaitFor(() => tabs.TabPages.IndexOfKey("tab" + node.Name) != -1);
             TabPage page = tabs.TabPages["tab" + node.Name];
             Assert.Same(page, tabs.SelectedTab);
@@ -181,7 +186,7 @@ namespace PDFAPP.Tests
             using (FrmMain form = OpenWithList())
             using (Dialogs dialogs = new Dialogs(DialogResult.Yes, path, DialogResult.OK))
             {
-                Ui.Raise(Ui.Field<TreeView>(form, "treeView1"), "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(Find(form, "资料.zip"), MouseButtons.Left, 2, 0, 0));
+                DoubleClick(form, "资料.zip");
                 Ui.WaitFor(() => dialogs.Messages.Count == 2);
                 Assert.Equal(new[] { "暂不支持的格式，是否需要下载", "下载成功" }, dialogs.Messages);
             }
