@@ -103,6 +103,7 @@ namespace PDFAPP
                 string state = fileCore.GetState(macaddress);
                 if (state == "false")
                 {
+                    fileCore.Close();
                     MessageBox.Show("你无权访问文件列表，请联系管理员！");
                     return;
                 }
@@ -234,9 +235,11 @@ namespace PDFAPP
                         
                     }
                 }
+                fileCore.Close();
             }
             catch (Exception)
             {
+                fileCore.Abort();
                 MessageBox.Show("连接不上服务器，请检查你的网络。。。");
             }
             
@@ -321,13 +324,18 @@ namespace PDFAPP
                 }));
                 if(path==string.Empty)
                 {
+                    stream.Close();
+                    fileCore.Close();
                     return;
                 }
-                FileStream fs = new FileStream(openFile.FileName, FileMode.Create);
-                stream.CopyTo(fs);
-                fs.Flush();
-                fs.Close();
+                using (FileStream fs = new FileStream(openFile.FileName, FileMode.Create))
+                {
+                    stream.CopyTo(fs);
+                    fs.Flush();
+                    fs.Close();
+                }
                 stream.Close();
+                fileCore.Close();
                 MessageBox.Show("下载成功");
 
             }
@@ -340,32 +348,40 @@ namespace PDFAPP
         void picing(object obj)
         {
 
-            TreeNodeMouseClickEventArgs e = (TreeNodeMouseClickEventArgs)obj;
-            FileService.FileCoreClient fileCore = new FileService.FileCoreClient(netTcpBinding,
-                        new EndpointAddress(endpoint));
-            Stream stream = fileCore.DownLoadFile(e.Node.Tag.ToString());
-            MemoryStream memory = new MemoryStream();
-            stream.CopyTo(memory);
+            try
+            {
+                TreeNodeMouseClickEventArgs e = (TreeNodeMouseClickEventArgs)obj;
+                FileService.FileCoreClient fileCore = new FileService.FileCoreClient(netTcpBinding,
+                            new EndpointAddress(endpoint));
+                Stream stream = fileCore.DownLoadFile(e.Node.Tag.ToString());
+                MemoryStream memory = new MemoryStream();
+                stream.CopyTo(memory);
+                memory.Position = 0;
+                fileCore.Close();
 
-            int Lehgth = e.Node.Text.Length;
-            TabPage tabPage = new TabPage(Lehgth>10?e.Node.Text.Substring(0,10)+"...":e.Node.Text);
-            tabPage.ToolTipText = e.Node.Text;
-            tabPage.Name = "tab" + e.Node.Name;
+                int Lehgth = e.Node.Text.Length;
+                TabPage tabPage = new TabPage(Lehgth>10?e.Node.Text.Substring(0,10)+"...":e.Node.Text);
+                tabPage.ToolTipText = e.Node.Text;
+                tabPage.Name = "tab" + e.Node.Name;
 
-            PictureBox picbox = new PictureBox();
-            picbox.SizeMode = PictureBoxSizeMode.Zoom;
-            picbox.Dock = DockStyle.Fill;
-            picbox.Image = Image.FromStream(memory);
-            picbox.DoubleClick += new EventHandler(PictureBox_DoubleClick);
-            picbox.Name = e.Node.Text;
-            tabPage.Controls.Add(picbox);
-            this.Invoke(new MethodInvoker(() => {
-                TBC.TabPages.Add(tabPage);
-                TBC.SelectedTab = tabPage;
+                PictureBox picbox = new PictureBox();
+                picbox.SizeMode = PictureBoxSizeMode.Zoom;
+                picbox.Dock = DockStyle.Fill;
+                picbox.Image = Image.FromStream(memory);
+                picbox.DoubleClick += new EventHandler(PictureBox_DoubleClick);
+                picbox.Name = e.Node.Text;
+                tabPage.Controls.Add(picbox);
+                this.Invoke(new MethodInvoker(() => {
+                    TBC.TabPages.Add(tabPage);
+                    TBC.SelectedTab = tabPage;
 
-                stream.Dispose();
-            }));
-
+                    stream.Dispose();
+                }));
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message.ToString());
+            }
         }
         /// <summary>
         /// 线程里面不允许跨线程操作Gui
@@ -374,30 +390,39 @@ namespace PDFAPP
         /// <param name="obj"></param>
         void doing(object obj)
         {
-            TreeNodeMouseClickEventArgs e = (TreeNodeMouseClickEventArgs)obj;
-            FileService.FileCoreClient fileCore = new FileService.FileCoreClient(netTcpBinding,
-                        new EndpointAddress(endpoint));
-            Stream stream = fileCore.DownLoadFile(e.Node.Tag.ToString());
-            MemoryStream memory = new MemoryStream();
-            stream.CopyTo(memory);
+            try
+            {
+                TreeNodeMouseClickEventArgs e = (TreeNodeMouseClickEventArgs)obj;
+                FileService.FileCoreClient fileCore = new FileService.FileCoreClient(netTcpBinding,
+                            new EndpointAddress(endpoint));
+                Stream stream = fileCore.DownLoadFile(e.Node.Tag.ToString());
+                MemoryStream memory = new MemoryStream();
+                stream.CopyTo(memory);
+                memory.Position = 0;
+                fileCore.Close();
             
 
-            int Lehgth = e.Node.Text.Length;
-            TabPage tabPage = new TabPage(Lehgth > 10 ? e.Node.Text.Substring(0, 10) + "..." : e.Node.Text);
-            tabPage.ToolTipText = e.Node.Text;
-            tabPage.Name = "tab" + e.Node.Name;
-            PdfViewer pdfViewer = new PdfViewer();
-            pdfViewer.ShowBookmarks = false;
-            pdfViewer.Document = PdfDocument.Load(memory);
-            pdfViewer.DefaultDocumentName = e.Node.Text;
-            pdfViewer.Dock = DockStyle.Fill;
-            tabPage.Controls.Add(pdfViewer);
-              this.Invoke(new MethodInvoker(() => {
-                TBC.TabPages.Add(tabPage);
-                TBC.SelectedTab = tabPage;
+                int Lehgth = e.Node.Text.Length;
+                TabPage tabPage = new TabPage(Lehgth > 10 ? e.Node.Text.Substring(0, 10) + "..." : e.Node.Text);
+                tabPage.ToolTipText = e.Node.Text;
+                tabPage.Name = "tab" + e.Node.Name;
+                PdfViewer pdfViewer = new PdfViewer();
+                pdfViewer.ShowBookmarks = false;
+                pdfViewer.Document = PdfDocument.Load(memory);
+                pdfViewer.DefaultDocumentName = e.Node.Text;
+                pdfViewer.Dock = DockStyle.Fill;
+                tabPage.Controls.Add(pdfViewer);
+                  this.Invoke(new MethodInvoker(() => {
+                    TBC.TabPages.Add(tabPage);
+                    TBC.SelectedTab = tabPage;
 
-                stream.Dispose();
-            }));
+                    stream.Dispose();
+                }));
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message.ToString());
+            }
         }
         private void PictureBox_DoubleClick(object sender, EventArgs e)
         {

@@ -84,6 +84,16 @@ namespace PDFAPP.Tests
             return node;
         }
 
+        /// <summary>
+        /// 本机连到文件服务端口8090、还没有关闭的TCP连接数
+        /// </summary>
+        static int OpenConnections()
+        {
+            return new[] { "/proc/net/tcp", "/proc/net/tcp6" }.Where(File.Exists).SelectMany(File.ReadAllLines)
+                .Select(line => line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                .Count(fields => fields[2].EndsWith(":1F9A") && fields[3] == "01");
+        }
+
         static TabPage OpenTab(FrmMain form, string text)
         {
             TabControl tabs = Ui.Field<TabControl>(form, "TBC");
@@ -107,6 +117,8 @@ namespace PDFAPP.Tests
                 Assert.Equal(new[] { 0, 3 }, contracts.Nodes.Cast<TreeNode>().Select(n => n.ImageIndex));
                 Assert.Equal(1, contracts.Nodes[0].Nodes.Cast<TreeNode>().Single().ImageIndex);
                 Assert.Equal(4, tree.Nodes[1].Nodes.Cast<TreeNode>().Single().ImageIndex);
+                Ui.Field<Button>(form, "btn_show").PerformClick();
+                Ui.WaitFor(() => OpenConnections() == 0);
             }
         }
 
@@ -140,6 +152,15 @@ namespace PDFAPP.Tests
             using (FrmMain form = OpenWithList())
             {
                 TabControl tabs = Ui.Field<TabControl>(form, "TBC");
+                string endpoint = Ui.Field<string>(form, "endpoint");
+                Ui.FieldInfo(typeof(FrmMain), "endpoint").SetValue(form, "net.tcp://localhost:1/file");
+                using (Dialogs dialogs = new Dialogs(DialogResult.OK))
+                {
+                    DoubleClick(form, "二零二四年度采购合同.pdf");
+                    Ui.WaitFor(() => dialogs.Messages.Count == 1);
+                    Assert.Equal(1, tabs.TabPages.Count);
+                }
+                Ui.FieldInfo(typeof(FrmMain), "endpoint").SetValue(form, endpoint);
                 TabPage page = OpenTab(form, "二零二四年度采购合同.pdf");
                 Assert.Equal("二零二四年度采购合同...", page.Text);
                 PdfViewer viewer = (PdfViewer)page.Controls[0];
