@@ -117,8 +117,7 @@ namespace PDFAPP.Tests
                 Assert.Equal(new[] { 0, 3 }, contracts.Nodes.Cast<TreeNode>().Select(n => n.ImageIndex));
                 Assert.Equal(1, contracts.Nodes[0].Nodes.Cast<TreeNode>().Single().ImageIndex);
                 Assert.Equal(4, tree.Nodes[1].Nodes.Cast<TreeNode>().Single().ImageIndex);
-                Ui.Field<Button>(form, "btn_show").PerformClick();
-                Ui.WaitFor(() => OpenConnections() == 0);
+                Assert.Equal(0, OpenConnections());
             }
         }
 
