@@ -268,13 +268,13 @@ namespace PDFAPP
             }
             if (e.Node.Tag.ToString().EndsWith(".pdf"))
             {
-                Thread thread = new Thread(new ParameterizedThreadStart(doing));
+                Thread thread = new Thread(new ParameterizedThreadStart(OpenPdf));
                 thread.Start(e);
                 
             }
             else if (e.Node.Tag.ToString().EndsWith(".jpg") || e.Node.Tag.ToString().EndsWith(".png") || e.Node.Tag.ToString().EndsWith(".bmp"))
             {
-                Thread thread = new Thread(new ParameterizedThreadStart(picing));
+                Thread thread = new Thread(new ParameterizedThreadStart(OpenPicture));
                 thread.Start(e);
 
             }
@@ -288,7 +288,7 @@ namespace PDFAPP
                 {
                     return;
                 }
-                Thread thread = new Thread(new ParameterizedThreadStart(downing));
+                Thread thread = new Thread(new ParameterizedThreadStart(DownloadToFile));
                 //是否是后台线程
                 thread.IsBackground = true;
                 thread.Start(e);
@@ -299,7 +299,7 @@ namespace PDFAPP
         /// 子线程 下载
         /// </summary>
         /// <param name="obj"></param>
-        void downing(object obj)
+        void DownloadToFile(object obj)
         {
             try
             {
@@ -345,7 +345,7 @@ namespace PDFAPP
             }
             
         }
-        void picing(object obj)
+        void OpenPicture(object obj)
         {
 
             try
@@ -388,7 +388,7 @@ namespace PDFAPP
         /// 此方法主要是为了TBC的增加和选择
         /// </summary>
         /// <param name="obj"></param>
-        void doing(object obj)
+        void OpenPdf(object obj)
         {
             try
             {
