@@ -260,10 +260,10 @@ namespace PDFAPP
         private void treeView1_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
 
-            int key = TBC.TabPages.IndexOfKey("tab"+e.Node.Name);
-            if (key != -1)
+            int index = TBC.TabPages.IndexOfKey("tab"+e.Node.Name);
+            if (index != -1)
             {
-                TBC.SelectTab(key);
+                TBC.SelectTab(index);
                 return;
             }
             if (e.Node.Tag.ToString().EndsWith(".pdf"))
@@ -308,16 +308,16 @@ namespace PDFAPP
                             new EndpointAddress(endpoint));
                 Stream stream = fileCore.DownLoadFile(e.Node.Tag.ToString());
 
-                SaveFileDialog openFile = new SaveFileDialog();
-                openFile.Filter = "所有文件（*.*）|*.*";
-                openFile.FileName = e.Node.Text;
+                SaveFileDialog saveFile = new SaveFileDialog();
+                saveFile.Filter = "所有文件（*.*）|*.*";
+                saveFile.FileName = e.Node.Text;
                 string path = string.Empty;
                 this.Invoke(new MethodInvoker(() => {
-                    DialogResult dr = openFile.ShowDialog();
+                    DialogResult dr = saveFile.ShowDialog();
                     if (dr == DialogResult.OK)
                     {
 
-                        path = openFile.FileName;
+                        path = saveFile.FileName;
                     }
 
 
@@ -328,7 +328,7 @@ namespace PDFAPP
                     fileCore.Close();
                     return;
                 }
-                using (FileStream fs = new FileStream(openFile.FileName, FileMode.Create))
+                using (FileStream fs = new FileStream(saveFile.FileName, FileMode.Create))
                 {
                     stream.CopyTo(fs);
                     fs.Flush();
@@ -429,12 +429,12 @@ namespace PDFAPP
             PictureBox pic = sender as PictureBox;
             try
             {
-                SaveFileDialog openFile = new SaveFileDialog();
-                openFile.FileName = pic.Name;
-               DialogResult dr= openFile.ShowDialog();
+                SaveFileDialog saveFile = new SaveFileDialog();
+                saveFile.FileName = pic.Name;
+               DialogResult dr= saveFile.ShowDialog();
                 if (dr == DialogResult.OK)
                 {
-                    pic.Image.Save(openFile.FileName);
+                    pic.Image.Save(saveFile.FileName);
                     MessageBox.Show("保存成功！");
                 }
             }
