@@ -457,18 +457,18 @@ namespace PDFAPP
         {
 
         }
-        private bool iskz = true;
+        private bool isExpanded = true;
         private void btn_menu_Click(object sender, EventArgs e)
         {
-            if(iskz)
+            if(isExpanded)
             {
                 PanLeft.Width = 45;
-                iskz = false;
+                isExpanded = false;
             }
             else
             {
                 PanLeft.Width = 200;
-                iskz = true;
+                isExpanded = true;
             }
            
         }
@@ -482,7 +482,7 @@ namespace PDFAPP
         }
         void InitColor()
         {
-            System.Configuration.Configuration confi = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
             switch (colorSchemeIndex)
             {
@@ -493,8 +493,8 @@ namespace PDFAPP
                         TextShade.WHITE
                     );
                     PanFoot.BackColor = Color.OrangeRed;
-                    confi.AppSettings.Settings["colorIndex"].Value = "0";
-                    confi.Save(ConfigurationSaveMode.Modified);
+                    config.AppSettings.Settings["colorIndex"].Value = "0";
+                    config.Save(ConfigurationSaveMode.Modified);
                     break;
                 case 1:
                     materialSkinManager.ColorScheme = new ColorScheme(
@@ -503,8 +503,8 @@ namespace PDFAPP
                         TextShade.WHITE
                      );
                     PanFoot.BackColor = Color.Blue;
-                    confi.AppSettings.Settings["colorIndex"].Value = "1";
-                    confi.Save(ConfigurationSaveMode.Modified);
+                    config.AppSettings.Settings["colorIndex"].Value = "1";
+                    config.Save(ConfigurationSaveMode.Modified);
                     break;
                 case 2:
                     materialSkinManager.ColorScheme = new ColorScheme
@@ -512,8 +512,8 @@ namespace PDFAPP
                         Primary.Green200,Accent.Red100,TextShade.WHITE
                         );
                     PanFoot.BackColor = Color.Green;
-                    confi.AppSettings.Settings["colorIndex"].Value = "2";
-                    confi.Save(ConfigurationSaveMode.Modified);
+                    config.AppSettings.Settings["colorIndex"].Value = "2";
+                    config.Save(ConfigurationSaveMode.Modified);
                     break;
                 case 4:
                     materialSkinManager.ColorScheme = new ColorScheme(
@@ -522,8 +522,8 @@ namespace PDFAPP
                        TextShade.WHITE
                        );
                     PanFoot.BackColor = Color.FromArgb(55, 71, 79);
-                    confi.AppSettings.Settings["colorIndex"].Value = "4";
-                    confi.Save(ConfigurationSaveMode.Modified);
+                    config.AppSettings.Settings["colorIndex"].Value = "4";
+                    config.Save(ConfigurationSaveMode.Modified);
                     break;
                 case 3:
                     materialSkinManager.ColorScheme = new ColorScheme(
@@ -532,8 +532,8 @@ namespace PDFAPP
                       TextShade.WHITE
                       );
                     PanFoot.BackColor = Color.FromArgb(136, 14, 79);
-                    confi.AppSettings.Settings["colorIndex"].Value = "3";
-                    confi.Save(ConfigurationSaveMode.Modified);
+                    config.AppSettings.Settings["colorIndex"].Value = "3";
+                    config.Save(ConfigurationSaveMode.Modified);
                     break;
             }
         }
