@@ -359,8 +359,7 @@ namespace PDFAPP
                 memory.Position = 0;
                 fileCore.Close();
 
-                int Lehgth = e.Node.Text.Length;
-                TabPage tabPage = new TabPage(Lehgth>10?e.Node.Text.Substring(0,10)+"...":e.Node.Text);
+                TabPage tabPage = new TabPage(e.Node.Text.Length>10?e.Node.Text.Substring(0,10)+"...":e.Node.Text);
                 tabPage.ToolTipText = e.Node.Text;
                 tabPage.Name = "tab" + e.Node.Name;
 
@@ -402,8 +401,7 @@ namespace PDFAPP
                 fileCore.Close();
             
 
-                int Lehgth = e.Node.Text.Length;
-                TabPage tabPage = new TabPage(Lehgth > 10 ? e.Node.Text.Substring(0, 10) + "..." : e.Node.Text);
+                TabPage tabPage = new TabPage(e.Node.Text.Length > 10 ? e.Node.Text.Substring(0, 10) + "..." : e.Node.Text);
                 tabPage.ToolTipText = e.Node.Text;
                 tabPage.Name = "tab" + e.Node.Name;
                 PdfViewer pdfViewer = new PdfViewer();
