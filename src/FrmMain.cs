@@ -341,7 +341,7 @@ namespace PDFAPP
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString());
+                MessageBox.Show(e.Message);
             }
             
         }
@@ -379,7 +379,7 @@ namespace PDFAPP
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString());
+                MessageBox.Show(e.Message);
             }
         }
         /// <summary>
@@ -419,7 +419,7 @@ namespace PDFAPP
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString());
+                MessageBox.Show(e.Message);
             }
         }
         private void PictureBox_DoubleClick(object sender, EventArgs e)
@@ -438,7 +438,7 @@ namespace PDFAPP
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         private void textBox1_TextChanged(object sender, EventArgs e)
